@@ -35,6 +35,8 @@ namespace galviBex
 
         public void bradatorFClearValues()
         {
+            bradatorSName = "";
+            bradatorSValue = "";
         }
     }
     class bradatorNavigationItemsClass

@@ -102,6 +102,16 @@ namespace galviBex
         }
 
         [Fact]
+        public void NameValueRecordIsEmptyAfterReset()
+        {
+            bradatorNameValueClass bradatorNameValue = new bradatorNameValueClass();
+            bradatorNameValue.bradatorSName = "sound";
+            bradatorNameValue.bradatorSValue = "on";
+            bradatorNameValue.bradatorFClearValues();
+            Assert.Equal(new[] { "", "" }, new[] { bradatorNameValue.bradatorSName, bradatorNameValue.bradatorSValue });
+        }
+
+        [Fact]
         public void ImageRecordIsEmptyAfterReset()
         {
             bradatorImageClass bradatorImage = new bradatorImageClass();

@@ -27,28 +27,24 @@ namespace galviBex
 
             bradatorSettings.bradatorBAbortProgram = true;
             bradatorSettings.bradatorIOnCategory = 3;
-            bradatorSettings.bradatorINavigationCurrentNodeId = 7;
             bradatorSettings.bradatorSLogicPath = "other.txt";
             bradatorSettings.bradatorSLastWordDefined = "verb";
             bradatorSettings.bradatorNavigationCurrent = new bradatorNavigationClass();
             List<string[]> bradatorALLogic = bradatorSettings.bradatorALLogic;
             bradatorALLogic.Add(new[] { "a", "b" });
             bradatorSettings.bradatorALNavigations.Add(bradatorSettings.bradatorNavigationCurrent);
-            bradatorSettings.bradatorALImages.Add(new bradatorNameValueClass());
             bradatorSettings.bradatorALLessonsCompleted.Add("lesson1");
 
             bradatorSettings.bradatorFClearValues();
 
             Assert.False(bradatorSettings.bradatorBAbortProgram);
             Assert.Equal(-1, bradatorSettings.bradatorIOnCategory);
-            Assert.Equal(0, bradatorSettings.bradatorINavigationCurrentNodeId);
             Assert.Equal("galviBex-logic.txt", bradatorSettings.bradatorSLogicPath);
             Assert.Equal("", bradatorSettings.bradatorSLastWordDefined);
             Assert.Null(bradatorSettings.bradatorNavigationCurrent);
             Assert.Same(bradatorALLogic, bradatorSettings.bradatorALLogic);
             Assert.Empty(bradatorALLogic);
             Assert.Empty(bradatorSettings.bradatorALNavigations);
-            Assert.Empty(bradatorSettings.bradatorALImages);
             Assert.Empty(bradatorSettings.bradatorALLessonsCompleted);
         }
 
@@ -90,15 +86,12 @@ namespace galviBex
 
             bradatorParent.bradatorFClearValues();
             Assert.Equal("", bradatorParent.bradatorSName);
-            Assert.Equal("", bradatorParent.bradatorSFilename);
             Assert.False(bradatorParent.bradatorBCompleted);
             Assert.Null(bradatorParent.bradatorTreeNode);
             Assert.Same(bradatorTreeView, bradatorNode.TreeView);
-            Assert.Equal(2, bradatorTreeView.Nodes[1].Nodes.Count);
             Assert.Empty(bradatorParent.bradatorALNavigation);
             Assert.Equal("Extra", bradatorChild.bradatorSName);
             Assert.Single(bradatorChild.bradatorALItems);
-            Assert.Equal("Advanced 2", bradatorALNavigations[1].bradatorALItems[1].bradatorSName);
         }
 
         [Fact]

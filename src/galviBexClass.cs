@@ -165,8 +165,6 @@ namespace galviBex
             bradatorBFirstLaunch = false;
             bradatorBImagesAutoSelected = false;
 
-            // Reset returns the category and previous-node id to -1, and the key and current-node
-            // ids to 0.
             bradatorIOnCategory = -1;
             bradatorINavigationKeyId = 0;
             bradatorINavigationCurrentNodeId = 0;

@@ -153,8 +153,8 @@ namespace galviBex
         public bradatorSettingsClass() { bradatorFClearValues(); }
 
         /// <summary>
-        /// Puts the settings back to their starting state, and the constructor calls it, so these
-        /// values override any field initializers below. Lists are emptied in place, so anything
+        /// Puts the settings back to their starting state, and the constructor calls it, so the
+        /// values below override any field initializers. Lists are emptied in place, so anything
         /// holding a reference to one of them sees it empty afterwards.
         /// </summary>
         public void bradatorFClearValues()
